@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+
+namespace Melrinix.X.Common.UserResponse.Models
+{
+    public class Response
+    {
+        public Response(BaseMessage message)
+        {
+            MessageCode = $"{message.Level}{message.Code}";
+            DefaultMessage = message.Default;
+        }
+
+        public Response(BaseMessage message, IEnumerable<string> data)
+            : this(message)
+        {
+            var newData = data?.ToArray();
+            if (newData == null || newData.Length < 1)
+                return;
+
+            for (var i = 0; i < newData.Length; i++)
+                DefaultMessage = DefaultMessage.Replace($"{{{i}}}",newData[i]);
+        }
+
+        public string MessageCode    { get; }
+        public string DefaultMessage { get; init; }
+        public int    StatusCode     => GetStatusCode();
+        public string[] Data { get; init; }
+
+        public string GetJson()
+        {
+            return string.IsNullOrEmpty(MessageCode)
+                ? string.Empty
+                : JsonSerializer.Serialize(this);
+        }
+
+        private int GetStatusCode()
+        {
+            return MessageCode[0] switch
+            {
+                'I' => 200,
+                'W' => 200,
+                _   => 400
+            };
+        }
+    }
+}
