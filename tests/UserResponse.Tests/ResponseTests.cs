@@ -55,6 +55,15 @@ public class ResponseTests
         Assert.Equal("Order A-77 shipped to Oslo", exception.Message);
     }
 
+    [Theory]
+    [InlineData("i", 200)]
+    [InlineData("w", 200)]
+    [InlineData("e", 400)]
+    public void StatusCodeIgnoresLevelCase(string level, int statusCode)
+    {
+        Assert.Equal(statusCode, new Response(new TestMessage(1, level)).StatusCode);
+    }
+
     [Fact]
     public void UnknownLevelThrows()
     {

@@ -38,7 +38,7 @@ namespace Melrinix.X.Common.UserResponse.Models
 
         private int GetStatusCode()
         {
-            return MessageCode[0] switch
+            return char.ToUpper(MessageCode[0]) switch
             {
                 'I' => 200,
                 'W' => 200,
