@@ -36,6 +36,7 @@ public class ResponseTests
         var response = new Response(new TestMessage(1, "i"), new[] { "A-77", "Oslo" });
 
         Assert.Equal("Order A-77 shipped to Oslo", response.DefaultMessage);
+        Assert.Equal(new[] { "A-77", "Oslo" }, response.Data);
     }
 
     [Fact]

@@ -17,6 +17,7 @@ namespace Melrinix.X.Common.UserResponse.Models
             : this(message)
         {
             var newData = data?.ToArray();
+            Data = newData;
             if (newData == null || newData.Length < 1)
                 return;
 
