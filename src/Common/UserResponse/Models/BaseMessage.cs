@@ -5,14 +5,14 @@ namespace Melrinix.X.Common.UserResponse.Models
 {
     public abstract class BaseMessage
     {
-        protected BaseMessage(Int32 code, string level = "e")
+        protected BaseMessage(int code, string level = "e")
         {
             Code  = code;
             Level = level;
         }
 
         public string Level { get; }
-        public Int32  Code  { get; }
+        public int    Code  { get; }
 
         protected abstract Dictionary<int, string> ErrorMessages   { get; }
         protected abstract Dictionary<int, string> InfoMessages    { get; }
