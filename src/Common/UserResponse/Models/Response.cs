@@ -16,13 +16,12 @@ namespace Melrinix.X.Common.UserResponse.Models
         public Response(BaseMessage message, IEnumerable<string> data)
             : this(message)
         {
-            var newData = data?.ToArray();
-            Data = newData;
-            if (newData == null || newData.Length < 1)
+            Data = data?.ToArray();
+            if (Data == null || Data.Length < 1)
                 return;
 
-            for (var i = 0; i < newData.Length; i++)
-                DefaultMessage = DefaultMessage.Replace($"{{{i}}}",newData[i]);
+            for (var i = 0; i < Data.Length; i++)
+                DefaultMessage = DefaultMessage.Replace($"{{{i}}}",Data[i]);
         }
 
         public string MessageCode    { get; }
